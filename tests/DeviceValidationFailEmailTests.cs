@@ -23,6 +23,7 @@ namespace Torritix.Services.PHome.EmailManager.Tests
         {
             string html = new DeviceValidationFailEmail(Group(7, "Timeout", "ConnectFailure")).TransformText();
 
+            Assert.Contains("<html dir=\"#dir#\">\r\n<head>", html);
             Assert.Contains("<p dir=\"#dir#\">Torritix SupportAssist Enterprise was unable to validate the following devices</p>", html);
             Assert.Contains("<b>issue : </b></td>\r\n\t\t\t\t\t\t<td style=\"vertical-align:top\">Timeout : Network failure: Connection timed out</td>", html);
             Assert.Contains("<td style=\"vertical-align:top\">ConnectFailure : Network failure: Connection failure</td>", html);

@@ -124,7 +124,7 @@ namespace Torritix.Services.PHome.EmailManager.EmailTemplates.DeviceValidationFa
         /// </summary>
         public virtual string TransformText()
         {
-            this.Write("<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.0 Transitional//EN\">\r\n<html dir=\"dir=\"#dir#\"\">\r\n<head>\r\n <meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\" />\r\n </head>\r\n\r\n    <style>\r\n\t\tbody, table, td, p {font-family: Trebuchet MS; font-size: 14px;}\r\n\t</style>\r\n\t<body>\r\n\t\t <p dir=\"#dir#\">");
+            this.Write("<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.0 Transitional//EN\">\r\n<html dir=\"#dir#\">\r\n<head>\r\n <meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\" />\r\n </head>\r\n\r\n    <style>\r\n\t\tbody, table, td, p {font-family: Trebuchet MS; font-size: 14px;}\r\n\t</style>\r\n\t<body>\r\n\t\t <p dir=\"#dir#\">");
             this.Write(this.ToStringHelper.ToStringWithCulture(DeviceValidationInfo1));
             this.Write("</p>\r\n\t\t\r\n\t\t<table style=\"width:100%\" cellspacing=\"0.2px\" cellpadding=\"0.2px\" dir=\"#dir#\">\t\r\n\t\t\t\r\n\t\t\t<tr><td>\r\n\t\t\t");
             foreach (DeviceValidationError validationError in DeviceValidationErros)
