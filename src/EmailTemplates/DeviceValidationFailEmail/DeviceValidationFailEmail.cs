@@ -69,17 +69,17 @@ namespace Torritix.Services.PHome.EmailManager.EmailTemplates.DeviceValidationFa
            {
                string device_Issue = "";
                string device_AdditionalInfo = "";
-               string temp = EmailLocalisationHelper.GetProgressErrorCode(asset.AssetOverview.DiagnosticStatus.ToUpper());
-               if (!string.IsNullOrEmpty(temp))
+               string errorMessage = EmailLocalisationHelper.GetProgressErrorCode(asset.AssetOverview.DiagnosticStatus.ToUpper());
+               if (!string.IsNullOrEmpty(errorMessage))
                {
-                   if (temp.Contains("|"))
+                   if (errorMessage.Contains("|"))
                    {
-                       device_Issue = temp.Split('|')[0].Replace("<device name>", asset.AssetOverview.IPAddress.Trim());
-                       device_AdditionalInfo = temp.Split('|')[1].Trim();
+                       device_Issue = errorMessage.Split('|')[0].Replace("<device name>", asset.AssetOverview.IPAddress.Trim());
+                       device_AdditionalInfo = errorMessage.Split('|')[1].Trim();
                    }
                    else
                    {
-                       device_Issue = temp.Replace("<device name>", asset.AssetOverview.IPAddress.Trim());
+                       device_Issue = errorMessage.Replace("<device name>", asset.AssetOverview.IPAddress.Trim());
                    }
                }
 
